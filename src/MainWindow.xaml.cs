@@ -67,11 +67,11 @@ namespace XamDockManager
         }
 
         /// <summary>
-        /// Handles the SelectedChanged event of the cmdnames control.
+        /// Handles the SelectionChanged event of the cmdnames control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.Windows.Controls.SelectionChangedEventArgs"/> instance containing the event data.</param>
-        private void Cmdnames_SelectedChanged(object sender, SelectionChangedEventArgs e)
+        private void Cmdnames_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Collapsing all seven panes first is what makes each case additive: a case only lists
             // the panes to show, and any pane shown by the previous selection stays hidden unless
