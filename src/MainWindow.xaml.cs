@@ -25,7 +25,7 @@ namespace XamDockManager
            
             // Every pane is collapsed after the saved layout loads, so nothing shows until a list
             // entry is picked. Visibility restored from the file is overridden here.
-            this.hidealllayout();
+            this.HideAllPanes();
             
         }
 
@@ -76,7 +76,7 @@ namespace XamDockManager
             // Collapsing all seven panes first is what makes each case additive: a case only lists
             // the panes to show, and any pane shown by the previous selection stays hidden unless
             // listed again.
-            this.hidealllayout();
+            this.HideAllPanes();
             // SelectedIndex follows the item order in the XAML list, so reordering or inserting
             // items changes which panes each case shows. An index of -1 matches no case and leaves
             // all panes collapsed.
@@ -115,9 +115,9 @@ namespace XamDockManager
         }
 
         /// <summary>
-        /// Hidealllayouts this instance.
+        /// Collapses all seven panes.
         /// </summary>
-        private void hidealllayout()
+        private void HideAllPanes()
         {
             this.A.Visibility = Visibility.Collapsed;
             this.B.Visibility = Visibility.Collapsed;
